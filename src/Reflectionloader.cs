@@ -15,9 +15,9 @@ namespace Cyrofen
 				System.Reflection.Assembly assembly = System.Reflection.Assembly.ReflectionOnlyLoadFrom(file);	
 				Type[] types = assembly.GetExportedTypes();
 				
-				foreach (Type tt in types)
+				foreach (Type type in types)
 				{
-					foreach (System.Reflection.CustomAttributeData cad in System.Reflection.CustomAttributeData.GetCustomAttributes(tt))
+					foreach (System.Reflection.CustomAttributeData cad in System.Reflection.CustomAttributeData.GetCustomAttributes(type))
 					{
 						// Compares by full type name rather than by type identity, because
 						// attribute data from a reflection-only load refers to types in the
@@ -25,7 +25,7 @@ namespace Cyrofen
 						// result.
 						if (cad.Constructor.ReflectedType.FullName == typeof(global::System.AddIn.AddInAttribute).FullName)
 						{
-							target = tt.FullName;
+							target = type.FullName;
 							// Exits only the attribute loop; later marked types still overwrite
 							// target, so the last marked exported type wins.
 							break;
